@@ -21,16 +21,6 @@ namespace H2166MT
 		private Label lblA4_08_Name1 { get; set; }
 		private Label lblA4_09_Name1 { get; set; }
 		private Label lblA4_10_Name1 { get; set; }
-		private Label lblA4_01_Name2 { get; set; }
-		private Label lblA4_02_Name2 { get; set; }
-		private Label lblA4_03_Name2 { get; set; }
-		private Label lblA4_04_Name2 { get; set; }
-		private Label lblA4_05_Name2 { get; set; }
-		private Label lblA4_06_Name2 { get; set; }
-		private Label lblA4_07_Name2 { get; set; }
-		private Label lblA4_08_Name2 { get; set; }
-		private Label lblA4_09_Name2 { get; set; }
-		private Label lblA4_10_Name2 { get; set; }
 
 		/// <summary>
 		/// Fills the five B7 register slots from one data row. Only the first B7_Count slots are

@@ -362,6 +362,8 @@ namespace H2166MT
 			// The range form is modal and drives the whole session. This form closes only when it
 			// returns.
 			MFrmQQ.ShowDialog();
+			// Mono ignores Close() on a disabled form.
+			Enabled = true;
 			Close();
 			MFrmQQ = null;
 		}
