@@ -9,4 +9,4 @@ for i in $(seq 1 30); do pg_isready -q -h localhost && break; sleep 1; done
 as_pg() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qAt "$@"; }
 [ "$(as_pg -c "SELECT 1 FROM pg_roles WHERE rolname='h2166mt'")" = 1 ] || as_pg -c "CREATE ROLE h2166mt LOGIN PASSWORD 'h2166mt'"
 [ "$(as_pg -c "SELECT 1 FROM pg_database WHERE datname='h2166mt'")" = 1 ] || as_pg -c "CREATE DATABASE h2166mt OWNER h2166mt ENCODING 'UTF8' TEMPLATE template0"
-PGPASSWORD=h2166mt psql -v ON_ERROR_STOP=1 -q -h localhost -U h2166mt -d h2166mt -f src/sql/schema.sql
+PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=h2166mt psql -v ON_ERROR_STOP=1 -q -h localhost -U h2166mt -d h2166mt -f src/sql/schema.sql

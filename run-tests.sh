@@ -4,5 +4,5 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 bash db-setup.sh
-export MONO_IOMAP=all LANG=ja_JP.UTF-8
+export MONO_IOMAP=all LANG=ja_JP.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 xvfb-run -a dotnet test tests/H2166MT.Tests "$@"

@@ -13,6 +13,7 @@ namespace GrapeCity.ActiveReports.Document.Section
 {
     public class PageItem
     {
+        public string Name = "";
         public float X;
         public float Y;
         public float Width;

@@ -127,6 +127,7 @@ namespace GrapeCity.ActiveReports
             {
                 var objItem = new PageItem
                 {
+                    Name = objCtl.Name ?? "",
                     X = Margin + objCtl.Left,
                     Y = msngY + objCtl.Top,
                     Width = objCtl.Width,

@@ -11,6 +11,8 @@ using System.Xml.Serialization;
 using H2166MT;
 using Npgsql;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace H2166MT.Tests
 {
 	/// <summary>
@@ -86,15 +88,17 @@ namespace H2166MT.Tests
 						evtDone.Set();
 					}
 				});
-				if (evtDone.WaitOne(TimeSpan.FromSeconds(120)) == false)
+				if (evtDone.WaitOne(TimeSpan.FromSeconds(20)) == false)
 					throw new TimeoutException("the program did not end");
 			}
 			if (exErr != null)
 				throw new Exception("the program failed", exErr);
 		}
 
+		private int dbg;
 		private void subTick()
 		{
+			if (dbg++ % 20 == 0) Console.WriteLine("TICK " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Text)));
 			foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
 				if (frm.Visible)
 					foreach (var fnc in mWatchers)
@@ -103,16 +107,59 @@ namespace H2166MT.Tests
 			var frmRange = ModH2166MT_Main.gFrmプリント範囲;
 			if (mblnStep || mSteps.Count == 0 || frmRange == null || frmRange.Visible == false)
 				return;
+			// The step runs from the message loop, not inside the tick, so that the timer keeps
+			// ticking in the step's modal loops.
 			mblnStep = true;
-			try
+			var act = mSteps.Dequeue();
+			frmRange.BeginInvoke((Action)(() =>
 			{
-				mSteps.Dequeue()();
-			}
-			finally
-			{
-				mblnStep = false;
-			}
+				try
+				{
+					act();
+				}
+				finally
+				{
+					mblnStep = false;
+				}
+			}));
 		}
+
+		/// <summary>Keeps each preview's pages and closes the preview, as the user does.</summary>
+		public Program起動 ClosePreview(List<List<GrapeCity.ActiveReports.Document.Section.Page>> lstPages)
+		{
+			return Watch(frm =>
+			{
+				if ((frm is mFrmRptPrint) == false)
+					return false;
+				lstPages.Add(Find<GrapeCity.ActiveReports.Viewer.Win.Viewer>(frm, "Viewer").Report.Document.Pages);
+				frm.Close();
+				return true;
+			});
+		}
+
+		/// <summary>Keeps the text of each message box and answers it.</summary>
+		public Program起動 CloseMessages(List<string> lstMsg)
+		{
+			return Watch(frm =>
+			{
+				var fld = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				if (fld == null)
+					return false;
+				lstMsg.Add((string)fld.GetValue(frm));
+				frm.Close();
+				return true;
+			});
+		}
+
+		/// <summary>Fills the date range as the user types it.</summary>
+		public static void Dates(string strFrom, string strTo)
+		{
+			ModH2166MT_Main.gFrmプリント範囲.txt日付From.Text = strFrom;
+			ModH2166MT_Main.gFrmプリント範囲.txt日付To.Text = strTo;
+		}
+
+		/// <summary>The text a page shows for a control (e.g. txtR1_DKUBN01).</summary>
+		public static string Text(GrapeCity.ActiveReports.Document.Section.Page objPage, string strName) => objPage.Items.Single(i => i.Name == strName).Text;
 
 		/// <summary>Presses a function key on the range screen (1–12 F1–F12, 13–24 Shift+F1–F12).</summary>
 		public static void Key(int intNo)
