@@ -64,5 +64,68 @@ namespace H2166MT.Tests
 			Assert.Equal(lstPages[0].Select(p => Text(p, "txtR1_TOTAL_1") + Text(p, "txtKAISYU_TOTAL")), lstPages[1].Select(p => Text(p, "txtR1_TOTAL_1") + Text(p, "txtKAISYU_TOTAL")));
 			Assert.Equal("2", Text(lstPages[1][0], "txtSEQ"));
 		}
+
+		[Fact]
+		public void 店舗範囲でモニターと売上集計の両方が絞られる()
+		{
+			LoadData();
+			List<string> lstRows = null;
+			new Program起動()
+				.ClosePreview(new List<List<Page>>())
+				.Step(() =>
+				{
+					Dates("2026/12/01", "2026/12/01");
+					ModH2166MT_Main.gFrmプリント範囲.txt店舗From.Text = "2";
+					ModH2166MT_Main.gFrmプリント範囲.txt店舗To.Text = "2";
+					Key(5);
+					lstRows = ModH2166MT_Main.gdtbMain.Rows.Cast<DataRow>().Select(r => r["TENPO"] + ":" + r["R1_DKUBN01"] + ":" + r["R1_9750"]).ToList();
+				})
+				.Step(() => Key(1))
+				.Run();
+			Assert.Equal(new[] { "2:4000:500" }, lstRows);
+		}
+
+		[Fact]
+		public void データの無い日付はメッセージ15で帳票を出さない()
+		{
+			LoadData();
+			var lstMsg = new List<string>();
+			var lstPages = new List<List<Page>>();
+			new Program起動()
+				.CloseMessages(lstMsg)
+				.ClosePreview(lstPages)
+				.Step(() => { Dates("2020/01/01", "2020/01/31"); Key(5); })
+				.Step(() => Key(1))
+				.Run();
+			Assert.Equal(new[] { "該当するデータがありません。" }, lstMsg);
+			Assert.Empty(lstPages);
+		}
+
+		[Fact]
+		public void 取得に失敗するとgblnCancelで帳票を出さない()
+		{
+			LoadData();
+			var lstMsg = new List<string>();
+			var lstPages = new List<List<Page>>();
+			bool blnCancel = false;
+			Sql("ALTER TABLE MONITOR34 RENAME TO MONITOR34_X");
+			try
+			{
+				new Program起動()
+					.CloseMessages(lstMsg)
+					.ClosePreview(lstPages)
+					.Step(() => { Dates("2026/12/01", "2026/12/02"); Key(5); blnCancel = ModH2166MT_Main.gFrmモニター明細.gblnCancel; })
+					.Step(() => Key(1))
+					.Run();
+			}
+			finally
+			{
+				Sql("ALTER TABLE MONITOR34_X RENAME TO MONITOR34");
+			}
+			Assert.True(blnCancel);
+			Assert.Single(lstMsg);
+			Assert.Contains("monitor34", lstMsg[0]);
+			Assert.Empty(lstPages);
+		}
 	}
 }

@@ -175,7 +175,7 @@ namespace H2166MT.Tests
 			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { EventArgs.Empty });
 		}
 
-		public static string Message => Find<Label>(ModH2166MT_Main.gFrmプリント範囲, "lblMsg").Text;
+		public static string メッセージ => Find<Label>(ModH2166MT_Main.gFrmプリント範囲, "lblMsg").Text;
 
 		public static T Find<T>(Form frm, string strName) where T : Control => (T)frm.Controls.Find(strName, true).Single();
 
