@@ -185,7 +185,7 @@ namespace H2166MT
 				foreach (DataRow dRow in dtbTitle.Rows)
 				{
 					string strText = dRow["NAME"] + " : " + dRow["FROM"];
-					if (System.Convert.ToInt32(dRow["TOFLAG"]) == 1)
+					if (System.Convert.ToInt32(dRow["TOFLAG"]) == 1 && (string)dRow["To"] != "")
 						strText += " ～ " + dRow["To"];
 					lstText.Add(strText);
 				}

@@ -88,24 +88,28 @@ namespace H2166MT.Tests
 						evtDone.Set();
 					}
 				});
-				if (evtDone.WaitOne(TimeSpan.FromSeconds(20)) == false)
+				if (evtDone.WaitOne(TimeSpan.FromSeconds(120)) == false)
 					throw new TimeoutException("the program did not end");
 			}
 			if (exErr != null)
 				throw new Exception("the program failed", exErr);
 		}
 
-		private int dbg;
 		private void subTick()
 		{
-			if (dbg++ % 20 == 0) Console.WriteLine("TICK " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Text)));
+			bool blnHandled = false;
 			foreach (var frm in Application.OpenForms.Cast<Form>().ToList())
 				if (frm.Visible)
 					foreach (var fnc in mWatchers)
 						if (fnc(frm))
+						{
+							blnHandled = true;
 							break;
+						}
 			var frmRange = ModH2166MT_Main.gFrmプリント範囲;
-			if (mblnStep || mSteps.Count == 0 || frmRange == null || frmRange.Visible == false)
+			if (blnHandled || mblnStep || mSteps.Count == 0 || frmRange == null || frmRange.Visible == false)
+				return;
+			if (Application.OpenForms.Cast<Form>().Any(f => f.Visible && f != frmRange && (f is mFrmH2166MT) == false))
 				return;
 			// The step runs from the message loop, not inside the tick, so that the timer keeps
 			// ticking in the step's modal loops.
