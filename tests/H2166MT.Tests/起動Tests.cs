@@ -35,5 +35,18 @@ namespace H2166MT.Tests
 			Assert.True(bln画面定義);
 			Assert.Equal("00007", Program起動.ReadSettings().Xml担当者);
 		}
+
+		[Fact]
+		public void 設定ファイルが無い時とデータベースに届かない時は開始できない()
+		{
+			var objDB = new clsCommDB.mclsCommDB { mstrPATH = Path.Combine(Path.GetTempPath(), "h2166mt_none") };
+			Assert.False(objDB.pfc共通開始());
+			objDB.mstrPATH = AppDomain.CurrentDomain.BaseDirectory;
+			Assert.True(objDB.pfc共通開始());
+			Assert.True(objDB.pfcDBOpen());
+			objDB.mcnnMate.Close();
+			objDB.Xml初期設定.Xmlオラクル = "Host=localhost;Port=1;Database=h2166mt;Username=h2166mt;Password=h2166mt;Timeout=3";
+			Assert.False(objDB.pfcDBOpen());
+		}
 	}
 }
