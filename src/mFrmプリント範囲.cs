@@ -148,6 +148,7 @@ namespace Frmプリント範囲
 		private readonly Panel mpnlMain = new Panel { Dock = DockStyle.Fill };
 		private readonly Label mlbl店舗選択 = new Label { Name = "lbl店舗選択", AutoSize = true };
 		private CheckBox[][] mchkBox;
+		private bool mblnRefocus;
 		private RadioButton[][] mrbnBox;
 
 		public mFrmプリント範囲()
@@ -337,14 +338,21 @@ namespace Frmプリント範囲
 		private void subTxt_Leave(object sender, EventArgs e)
 		{
 			var txt = (NnsTextBox.NnsTextBox)sender;
-			if (mblnChk_Cancel == false)
+			if (mblnChk_Cancel == false && mblnRefocus == false)
 			{
 				if (fnc入力チェック(txt) == false)
 				{
 					mblnERR_On = true;
 					subMsg_Disp(gudt項目Data[txt.mintIndex].mstrMemo1);
 					if (IsHandleCreated && IsDisposed == false)
-						BeginInvoke((Action)(() => { txt.Focus(); txt.SelectAll(); }));
+						BeginInvoke((Action)(() =>
+						{
+							// 戻す時に離れる項目はチェックしない
+							mblnRefocus = true;
+							txt.Focus();
+							txt.SelectAll();
+							mblnRefocus = false;
+						}));
 				}
 				else
 				{
