@@ -77,7 +77,7 @@ namespace H2166MT
 			// ヘッダー
 			var colHead = _GrpHKEY.Controls;
 			colHead.Add(new TextBox { Name = "txtTITLE", DataField = "TITLE", Left = 0f, Top = 0f, Width = 7.6f, Height = 0.3f, FontSize = 14f, Alignment = 1 });
-			subHead_Add(colHead, 0.32f, "PGMID", "VER", "SEQ", "DATE");
+			subHead_Add(colHead, 0.32f, "PGMID", "VER", "SEQ", "DATE", "KEY_KEY");
 			subHead_Add(colHead, 0.5f, "TENPOCD", "TENPONM", "SDATE", "YOUBI", "TENKI");
 			txtHead = new TextBox { Name = "txtHead", Left = 0f, Top = 0.7f, Width = 7.6f, Height = 0.18f, FontSize = 7f };
 			colHead.Add(txtHead);
