@@ -272,7 +272,8 @@ namespace Frmプリント範囲
 				mpnlMain.Controls.Add(txt);
 			}
 			txtTo.Visible = udt.mintToTxtFlag == 1;
-			mpnlMain.Controls.Add(new Label { Text = "～", Location = new Point(udt.mintPosX + intWidth + 10, udt.mintPosY + 3), AutoSize = true, Visible = txtTo.Visible });
+			var lblKara = new Label { Text = "～", Location = new Point(udt.mintPosX + intWidth + 10, udt.mintPosY + 3), AutoSize = true, Visible = txtTo.Visible };
+			mpnlMain.Controls.Add(lblKara);
 			mdicTxt[intI] = txtPair;
 
 			if (intI == C_店舗 && (udt.mintFlag == C_店舗自由選択1 || udt.mintFlag == C_店舗自由選択2))
@@ -280,6 +281,7 @@ namespace Frmプリント範囲
 				// 店舗自由選択：範囲入力の代わりに選択ボタンと選択結果
 				txtFrom.Visible = false;
 				txtTo.Visible = false;
+				lblKara.Visible = false;
 				var btn = new Button { Name = "btn店舗選択", Text = "店舗選択", Location = new Point(udt.mintPosX, udt.mintPosY - 2), Width = 90 };
 				btn.Click += (s, e) => Sub店舗自由選択();
 				mlbl店舗選択.Location = new Point(udt.mintPosX + 100, udt.mintPosY + 3);
