@@ -33,8 +33,9 @@ namespace H2166MT.Tests
 				.Step(() => Key(1))
 				.Run();
 
-			// monitor records: registers 1 and 2 only, each KUBN/DKUBN to its column
+			// no row for store 3, which has only another department's sales
 			Assert.Equal(4, intMainRows);
+			// monitor records: registers 1 and 2 only, each KUBN/DKUBN to its column
 			Assert.Equal(new[] { 10000, 2000, 1500, 36000, 300, 600, 15 }, new[] { "R1_DKUBN01", "R1_DKUBN02", "R1_DKUBN03", "R1_DKUBN04", "R1_DKUBN05", "R1_DKUBN08", "R1_KYAKU" }.Select(c => (int)rowMain[c]));
 			Assert.Equal(new[] { 5000, 400, 9000, 600, 8 }, new[] { "R2_DKUBN01", "R2_DKUBN07", "R2_DKUBN04", "R2_DKUBN03", "R2_KYAKU" }.Select(c => (int)rowMain[c]));
 			// sales totals: departments 9903/9914/9915 only, seasons to A4 slots, cash sales to slot 10 and 9764
