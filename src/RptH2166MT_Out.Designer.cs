@@ -119,7 +119,7 @@ namespace H2166MT
 				string[] strField = strRow.Split(' ');
 				for (int i = 0; i < strField.Length; i++)
 				{
-					float sngX = i * (C_見出し幅 + C_値幅 + 0.0f);
+					float sngX = i * (C_見出し幅 + C_値幅);
 					Label lblCaption;
 					if (dicCaption.TryGetValue(strField[i], out lblCaption) == false)
 						lblCaption = new Label { Text = strField[i] };

@@ -55,12 +55,12 @@ namespace H2166MT.Tests
 			Assert.Equal(2, lstPages.Count);
 			Assert.Equal(4, lstPages[0].Count);
 			var p1 = lstPages[0][0];
-			Assert.Equal(new[] { "経理日報", "H2166MT", "1", "本店", "2026年 12月 01日", "火曜日", "晴れ" }, new[] { "txtTITLE", "txtPGMID", "txtTENPOCD", "txtTENPONM", "txtSDATE", "txtYOUBI", "txtTENKI" }.Select(n => Text(p1, n)));
+			Assert.Equal(new[] { "経理日報", "H2166MT", "1", "本店", "2026年 12月 01日", "火曜日", "晴れ" }, Texts(p1, "txtTITLE", "txtPGMID", "txtTENPOCD", "txtTENPONM", "txtSDATE", "txtYOUBI", "txtTENKI"));
 			Assert.Equal("店舗 : 0 ～ 99999　　日付 : 2026/12/01 ～ 2026/12/02", Text(p1, "txtHead"));
 			Assert.Equal(new[] { "1,000円", "41,400円", "50000円", "30000円", "80,000円", "鈴木", "87,000円", "24枚", "※合算※", "45,000円", "1,300円", "10,000円" },
-				new[] { "txtR1_DKUBN01", "txtR1_TOTAL_1", "txtR1_KAISYU01", "txtR1_KAISYU02", "txtR1_KAISYU_T", "txtR1_KAISYU_D", "txtKAISYU_TOTAL", "txtB1_DATA07", "txtB1_TANTO07", "txtB1_TOTAL", "txtB5_DATA02", "txtB10_DATATO" }.Select(n => Text(p1, n)));
-			Assert.Equal(new[] { "駅前店", "曇り" }, new[] { "txtTENPONM", "txtTENKI" }.Select(n => Text(lstPages[0][1], n)));
-			Assert.Equal(new[] { "2026年 12月 02日", "水曜日", "雨" }, new[] { "txtSDATE", "txtYOUBI", "txtTENKI" }.Select(n => Text(lstPages[0][2], n)));
+				Texts(p1, "txtR1_DKUBN01", "txtR1_TOTAL_1", "txtR1_KAISYU01", "txtR1_KAISYU02", "txtR1_KAISYU_T", "txtR1_KAISYU_D", "txtKAISYU_TOTAL", "txtB1_DATA07", "txtB1_TANTO07", "txtB1_TOTAL", "txtB5_DATA02", "txtB10_DATATO"));
+			Assert.Equal(new[] { "駅前店", "曇り" }, Texts(lstPages[0][1], "txtTENPONM", "txtTENKI"));
+			Assert.Equal(new[] { "2026年 12月 02日", "水曜日", "雨" }, Texts(lstPages[0][2], "txtSDATE", "txtYOUBI", "txtTENKI"));
 			Assert.Equal("", Text(lstPages[0][3], "txtTENKI"));
 			Assert.Equal(lstPages[0].Select(p => Text(p, "txtR1_TOTAL_1") + Text(p, "txtKAISYU_TOTAL")), lstPages[1].Select(p => Text(p, "txtR1_TOTAL_1") + Text(p, "txtKAISYU_TOTAL")));
 			Assert.Equal("2", Text(lstPages[1][0], "txtSEQ"));

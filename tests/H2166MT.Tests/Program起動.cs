@@ -165,6 +165,9 @@ namespace H2166MT.Tests
 		/// <summary>The text a page shows for a control (e.g. txtR1_DKUBN01).</summary>
 		public static string Text(GrapeCity.ActiveReports.Document.Section.Page objPage, string strName) => objPage.Items.Single(i => i.Name == strName).Text;
 
+		/// <summary>The texts a page shows for several controls, in the order named.</summary>
+		public static string[] Texts(GrapeCity.ActiveReports.Document.Section.Page objPage, params string[] strName) => strName.Select(n => Text(objPage, n)).ToArray();
+
 		/// <summary>Presses a function key on the range screen (1–12 F1–F12, 13–24 Shift+F1–F12).</summary>
 		public static void Key(int intNo)
 		{

@@ -8,8 +8,6 @@ namespace H2166MT.Tests
 {
 	public class 帳票Tests
 	{
-		private static string[] Texts(Page objPage, params string[] strName) => strName.Select(n => Text(objPage, n)).ToArray();
-
 		[Fact]
 		public void 回収金の合算と見出し_合算行_六行を超える返品_前の店舗より少ない店舗は空白()
 		{
