@@ -26,6 +26,8 @@ namespace H2166MT
 
 		private void mFrmRptPrint_Load(object sender, EventArgs e)
 		{
+			// 2・3 は出力が済んだら DialogResult で閉じる（ウィンドウマネージャーがまだ範囲画面を
+			// アクティブにしている間は Close が無視される）
 			var rpt = new RptH2166MT_Out();
 			rpt.Run();
 			switch (ModH2166MT_Main.gintPrintType)
@@ -36,11 +38,11 @@ namespace H2166MT
 				case 2:
 					rpt.Document.Printer.PrinterName = ModH2166MT_Main.gstrPrinterNm ?? "";
 					rpt.Document.Print();
-					BeginInvoke((Action)Close);
+					BeginInvoke((Action)(() => DialogResult = DialogResult.OK));
 					break;
 				case 3:
 					new PdfExport().Export(rpt.Document, ModH2166MT_Main.gobjCommDB.mstrCSV_Write_File_Name);
-					BeginInvoke((Action)Close);
+					BeginInvoke((Action)(() => DialogResult = DialogResult.OK));
 					break;
 			}
 		}

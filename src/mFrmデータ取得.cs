@@ -68,10 +68,12 @@ namespace Frmデータ取得
 			Controls.Add(new Label { Text = "データを取得しています…", Location = new Point(10, 10), AutoSize = true });
 			Controls.Add(new ProgressBar { Style = ProgressBarStyle.Marquee, Location = new Point(10, 30), Size = new Size(280, 16) });
 			Controls.Add(btnCancel);
+			// 閉じるのは DialogResult で行う（ウィンドウマネージャーがまだ前の画面をアクティブに
+			// している間は Close が無視され、進捗画面が閉じない）
 			VisibleChanged += (s, e) =>
 			{
 				if (Visible)
-					Task.Run(() => subQuery実行()).ContinueWith(t => BeginInvoke((Action)Close));
+					Task.Run(() => subQuery実行()).ContinueWith(t => BeginInvoke((Action)(() => DialogResult = DialogResult.OK)));
 			};
 			subPara_new();
 		}

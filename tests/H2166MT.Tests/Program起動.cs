@@ -135,6 +135,9 @@ namespace H2166MT.Tests
 			{
 				if ((frm is mFrmRptPrint) == false)
 					return false;
+				// as the user does: once the window manager has made it the active window
+				if (frm != Form.ActiveForm)
+					return true;
 				lstPages.Add(Find<GrapeCity.ActiveReports.Viewer.Win.Viewer>(frm, "Viewer").Report.Document.Pages);
 				frm.Close();
 				return true;
@@ -149,6 +152,8 @@ namespace H2166MT.Tests
 				var fld = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				if (fld == null)
 					return false;
+				if (frm != Form.ActiveForm)
+					return true;
 				lstMsg.Add((string)fld.GetValue(frm));
 				frm.Close();
 				return true;
