@@ -77,8 +77,9 @@ namespace H2166MT
 			// ヘッダー
 			var colHead = _GrpHKEY.Controls;
 			colHead.Add(new TextBox { Name = "txtTITLE", DataField = "TITLE", Left = 0f, Top = 0f, Width = 7.6f, Height = 0.3f, FontSize = 14f, Alignment = 1 });
-			subHead_Add(colHead, 0.32f, "PGMID", "VER", "SEQ", "DATE", "KEY_KEY");
-			subHead_Add(colHead, 0.5f, "TENPOCD", "TENPONM", "SDATE", "YOUBI", "TENKI");
+			// 幅は入る文字に合わせる（印字日時は 8pt で約 1.9 インチ、店舗名・天気名称は残りを分ける）
+			subHead_Add(colHead, 0.32f, new[] { "PGMID", "VER", "SEQ", "DATE", "KEY_KEY" }, new[] { 0.7f, 1.6f, 0.7f, 2.3f, 2.3f });
+			subHead_Add(colHead, 0.5f, new[] { "TENPOCD", "TENPONM", "SDATE", "YOUBI", "TENKI" }, new[] { 0.45f, 3.0f, 1.05f, 0.65f, 2.45f });
 			txtHead = new TextBox { Name = "txtHead", Left = 0f, Top = 0.7f, Width = 7.6f, Height = 0.18f, FontSize = 7f };
 			colHead.Add(txtHead);
 			colHead.Add(new Line { Name = "Line1", X1 = 0f, Y1 = 0.9f, X2 = 7.6f, Y2 = 0.9f });
@@ -140,11 +141,14 @@ namespace H2166MT
 			Sections.Add(_GroupFooter1);
 		}
 
-		private void subHead_Add(List<ARControl> colHead, float sngTop, params string[] strField)
+		private void subHead_Add(List<ARControl> colHead, float sngTop, string[] strField, float[] sngWidth)
 		{
-			float sngWidth = 7.6f / strField.Length;
+			float sngLeft = 0f;
 			for (int i = 0; i < strField.Length; i++)
-				colHead.Add(new TextBox { Name = "txt" + strField[i], DataField = strField[i], Left = i * sngWidth, Top = sngTop, Width = sngWidth - 0.05f, Height = 0.18f, FontSize = 8f });
+			{
+				colHead.Add(new TextBox { Name = "txt" + strField[i], DataField = strField[i], Left = sngLeft, Top = sngTop, Width = sngWidth[i] - 0.05f, Height = 0.18f, FontSize = 8f });
+				sngLeft += sngWidth[i];
+			}
 		}
 
 		//================================================================================

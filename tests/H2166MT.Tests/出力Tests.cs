@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 using static H2166MT.Tests.Program起動;
@@ -11,9 +13,9 @@ namespace H2166MT.Tests
 {
 	public class 出力Tests
 	{
-		private static string Pdf(string strTool, string strFile)
+		private static string Pdf(string strTool, string strFile, string strOption = "")
 		{
-			var psi = new ProcessStartInfo(strTool, (strTool == "pdftotext" ? "-layout " : "") + "\"" + strFile + "\"" + (strTool == "pdftotext" ? " -" : ""))
+			var psi = new ProcessStartInfo(strTool, strOption + " \"" + strFile + "\"" + (strTool == "pdftotext" ? " -" : ""))
 			{ RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 };
 			using (var p = Process.Start(psi))
 				return p.StandardOutput.ReadToEnd();
@@ -22,11 +24,17 @@ namespace H2166MT.Tests
 		private static void AssertReport(string strFile)
 		{
 			Assert.Contains("Pages:           4", Pdf("pdfinfo", strFile));
-			string strText = Pdf("pdftotext", strFile);
+			string strText = Pdf("pdftotext", strFile, "-layout");
 			Assert.Contains("本店", strText);
 			Assert.Contains("駅前店", strText);
 			Assert.Contains("41,400円", strText);
 			Assert.Contains("87,000円", strText);
+			// the page header's words (title, print date and time, key, store, date, weather) do not run into each other
+			var lstWord = Regex.Matches(Pdf("pdftotext", strFile, "-bbox -f 1 -l 1"), "xMin=\"([\\d.]+)\" yMin=\"([\\d.]+)\" xMax=\"([\\d.]+)\" yMax=\"([\\d.]+)\"")
+				.Cast<Match>().Select(m => Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray())
+				.Where(w => w[3] < 70).ToList();
+			Assert.Equal(17, lstWord.Count);
+			Assert.DoesNotContain(lstWord, a => lstWord.Any(b => a != b && a[0] < b[2] && b[0] < a[2] && a[1] < b[3] && b[1] < a[3]));
 		}
 
 		private static string TempDir()
