@@ -2925,8 +2925,8 @@ namespace H2166MT
         }
 
         /// <summary>
-        /// Clears all option values, then reads at most one selection per group. Checkbox groups
-        /// keep only the first ticked box, because of the else-if chain.
+        /// Clears all option values, then reads at most one selection per radio group. Checkbox
+        /// groups keep every ticked box.
         /// </summary>
         private void SubRBox_CBox_Set()
         {
@@ -3066,31 +3066,31 @@ namespace H2166MT
                 {
                     gblnChk1_Flag1 = true;
                 }
-                else if (MFrmQQ.chk1_2.Checked == true)
+                if (MFrmQQ.chk1_2.Checked == true)
                 {
                     gblnChk1_Flag2 = true;
                 }
-                else if (MFrmQQ.chk1_3.Checked == true)
+                if (MFrmQQ.chk1_3.Checked == true)
                 {
                     gblnChk1_Flag3 = true;
                 }
-                else if (MFrmQQ.chk1_4.Checked == true)
+                if (MFrmQQ.chk1_4.Checked == true)
                 {
                     gblnChk1_Flag4 = true;
                 }
-                else if (MFrmQQ.chk1_5.Checked == true)
+                if (MFrmQQ.chk1_5.Checked == true)
                 {
                     gblnChk1_Flag5 = true;
                 }
-                else if (MFrmQQ.chk1_6.Checked == true)
+                if (MFrmQQ.chk1_6.Checked == true)
                 {
                     gblnChk1_Flag6 = true;
                 }
-                else if (MFrmQQ.chk1_7.Checked == true)
+                if (MFrmQQ.chk1_7.Checked == true)
                 {
                     gblnChk1_Flag7 = true;
                 }
-                else if (MFrmQQ.chk1_8.Checked == true)
+                if (MFrmQQ.chk1_8.Checked == true)
                 {
                     gblnChk1_Flag8 = true;
                 }
@@ -3102,31 +3102,31 @@ namespace H2166MT
                 {
                     gblnChk2_Flag1 = true;
                 }
-                else if (MFrmQQ.chk2_2.Checked == true)
+                if (MFrmQQ.chk2_2.Checked == true)
                 {
                     gblnChk2_Flag2 = true;
                 }
-                else if (MFrmQQ.chk2_3.Checked == true)
+                if (MFrmQQ.chk2_3.Checked == true)
                 {
                     gblnChk2_Flag3 = true;
                 }
-                else if (MFrmQQ.chk2_4.Checked == true)
+                if (MFrmQQ.chk2_4.Checked == true)
                 {
                     gblnChk2_Flag4 = true;
                 }
-                else if (MFrmQQ.chk2_5.Checked == true)
+                if (MFrmQQ.chk2_5.Checked == true)
                 {
                     gblnChk2_Flag5 = true;
                 }
-                else if (MFrmQQ.chk2_6.Checked == true)
+                if (MFrmQQ.chk2_6.Checked == true)
                 {
                     gblnChk2_Flag6 = true;
                 }
-                else if (MFrmQQ.chk2_7.Checked == true)
+                if (MFrmQQ.chk2_7.Checked == true)
                 {
                     gblnChk2_Flag7 = true;
                 }
-                else if (MFrmQQ.chk2_8.Checked == true)
+                if (MFrmQQ.chk2_8.Checked == true)
                 {
                     gblnChk2_Flag8 = true;
                 }
@@ -3167,6 +3167,7 @@ namespace H2166MT
                         var FrmH = new FrmH2166MT_設定();
 
                         FrmH.ShowDialog();
+                        FrmH.Dispose();
                         FrmH = null;
                         MFrmQQ.CntFP.cntsubFP_Disp(1);
                         break;
@@ -3193,6 +3194,7 @@ namespace H2166MT
                             {
                                 gintPrintType = 1;
                                 FrmRPT.ShowDialog();
+                                FrmRPT.Dispose();
                                 FrmRPT = null;
                             }
                         }
@@ -3216,6 +3218,7 @@ namespace H2166MT
                                 gintPrintType = 2;
 
                                 FrmRPT.ShowDialog();
+                                FrmRPT.Dispose();
                                 FrmRPT = null;
                                 gobj = gobjCommDB;
                                 if (gobj.FncGET_MSG(25, 25) == true)
@@ -3252,6 +3255,7 @@ namespace H2166MT
                                     // preview, 2 immediate print, 3 PDF.
                                     gintPrintType = 3;
                                     FrmRPT.ShowDialog();
+                                    FrmRPT.Dispose();
                                     FrmRPT = null;
                                 }
                             }

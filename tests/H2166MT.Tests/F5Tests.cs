@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Text;
 using GrapeCity.ActiveReports.Document.Section;
 using Xunit;
 using static H2166MT.Tests.Program起動;
@@ -64,6 +66,27 @@ namespace H2166MT.Tests
 			Assert.Equal("", Text(lstPages[0][3], "txtTENKI"));
 			Assert.Equal(lstPages[0].Select(p => Text(p, "txtR1_TOTAL_1") + Text(p, "txtKAISYU_TOTAL")), lstPages[1].Select(p => Text(p, "txtR1_TOTAL_1") + Text(p, "txtKAISYU_TOTAL")));
 			Assert.Equal("2", Text(lstPages[1][0], "txtSEQ"));
+		}
+
+		[Fact]
+		public void プリント店舗の個別店舗と店舗合計を両方選ぶと両方の印刷フラグが立つ()
+		{
+			LoadData();
+			new Program起動().Step(() => Key(1)).Run();
+			var sjis = Encoding.GetEncoding("Shift_JIS");
+			File.WriteAllText(画面定義File, File.ReadAllText(画面定義File, sjis).Replace("Dummy   ,0,プリント店舗", "Dummy   ,1,プリント店舗"), sjis);
+			string strFlag = null;
+			new Program起動()
+				.ClosePreview(new List<List<Page>>())
+				.Step(() =>
+				{
+					Dates("2026/12/01", "2026/12/02");
+					Key(5);
+					strFlag = ModH2166MT_Main.gblnChk1_Flag1 + ":" + ModH2166MT_Main.gblnChk1_Flag2;
+				})
+				.Step(() => Key(1))
+				.Run(blnKeep画面定義: true);
+			Assert.Equal("True:True", strFlag);
 		}
 
 		[Fact]
