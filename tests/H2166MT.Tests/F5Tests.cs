@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Text;
 using GrapeCity.ActiveReports.Document.Section;
 using Xunit;
 using static H2166MT.Tests.Program起動;
@@ -72,9 +70,7 @@ namespace H2166MT.Tests
 		public void プリント店舗の個別店舗と店舗合計を両方選ぶと両方の印刷フラグが立つ()
 		{
 			LoadData();
-			new Program起動().Step(() => Key(1)).Run();
-			var sjis = Encoding.GetEncoding("Shift_JIS");
-			File.WriteAllText(画面定義File, File.ReadAllText(画面定義File, sjis).Replace("Dummy   ,0,プリント店舗", "Dummy   ,1,プリント店舗"), sjis);
+			画面定義変更("Dummy   ,0,プリント店舗", "Dummy   ,1,プリント店舗");
 			string strFlag = null;
 			new Program起動()
 				.ClosePreview(new List<List<Page>>())

@@ -208,6 +208,15 @@ namespace H2166MT.Tests
 			}
 		}
 
+		/// <summary>Starts and ends the program once, so the screen definition is written with its
+		/// defaults, then changes one piece of it for the next start.</summary>
+		public static void 画面定義変更(string strOld, string strNew)
+		{
+			new Program起動().Step(() => Key(1)).Run();
+			var sjis = Encoding.GetEncoding("Shift_JIS");
+			File.WriteAllText(画面定義File, File.ReadAllText(画面定義File, sjis).Replace(strOld, strNew), sjis);
+		}
+
 		public static clsCommDB.mclsCommDB.初期設定Data ReadSettings()
 		{
 			var ser = new XmlSerializer(typeof(clsCommDB.mclsCommDB.初期設定Data));

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using GrapeCity.ActiveReports.Document.Section;
 using Xunit;
@@ -115,9 +113,7 @@ namespace H2166MT.Tests
 		public void 店舗自由選択は起動時に店舗選択が開き選んだ店舗だけ集計する()
 		{
 			LoadData();
-			new Program起動().Step(() => Key(1)).Run();
-			var sjis = Encoding.GetEncoding("Shift_JIS");
-			File.WriteAllText(画面定義File, File.ReadAllText(画面定義File, sjis).Replace("店舗コード*:    ,0001,", "店舗コード*:    ,0010,"), sjis);
+			画面定義変更("店舗コード*:    ,0001,", "店舗コード*:    ,0010,");
 
 			var lstPages = new List<List<Page>>();
 			List<int> lstTenpo = null;
