@@ -282,52 +282,52 @@ namespace H2166MT
 			{
 				// A printer name from the screen definition replaces slot 11 of the header, where
 				// it would otherwise show.
-				MFrmQQ.CntHP.mcntHP_NAME[C_担当者] = mXml画面定義.Xmlプリンター;
+				MFrmQQ.CntHP.mcntHP_NAME[11] = mXml画面定義.Xmlプリンター;
 			}
 			MFrmQQ.CntHP.mcntHP_Disp();
 			// ファンクション情報の画面上設定
 			MFrmQQ.CntFP.mcntFP_Init();
 			MFrmQQ.CntFP.mcntFPintF_FUNC[0] = true;
-			MFrmQQ.CntFP.mcntFPintF_FUNC[1] = true;
-			MFrmQQ.CntFP.mcntFPstrL_NAME[1] = "F1";
-			MFrmQQ.CntFP.mcntFPstrB_NAME[1] = "終了";
-			MFrmQQ.CntFP.mcntFPcolBColor[1] = Color.LightCoral;
-			MFrmQQ.CntFP.mcntFPcolFColor[1] = Color.Black;
-			MFrmQQ.CntFP.mcntFPintF_FUNC[3] = false;
-			MFrmQQ.CntFP.mcntFPstrL_NAME[3] = "F3";
-			MFrmQQ.CntFP.mcntFPstrB_NAME[3] = "中止";
-			MFrmQQ.CntFP.mcntFPcolBColor[3] = Color.LightPink;
-			MFrmQQ.CntFP.mcntFPcolFColor[3] = Color.Red;
-			MFrmQQ.CntFP.mcntFPintF_FUNC[5] = true;
-			MFrmQQ.CntFP.mcntFPstrL_NAME[5] = "F5";
-			MFrmQQ.CntFP.mcntFPstrB_NAME[5] = "表示";
-			MFrmQQ.CntFP.mcntFPcolBColor[5] = gcolB表示;
-			MFrmQQ.CntFP.mcntFPcolFColor[5] = gcolF表示;
-			MFrmQQ.CntFP.mcntFPintF_FUNC[6] = true;
-			MFrmQQ.CntFP.mcntFPstrL_NAME[6] = "F6";
-			MFrmQQ.CntFP.mcntFPstrB_NAME[6] = "即印字";
-			MFrmQQ.CntFP.mcntFPcolBColor[6] = gcolB即印字;
-			MFrmQQ.CntFP.mcntFPcolFColor[6] = gcolF即印字;
-			MFrmQQ.CntFP.mcntFPintF_FUNC[7] = true;
-			MFrmQQ.CntFP.mcntFPstrL_NAME[7] = "F7";
-			MFrmQQ.CntFP.mcntFPstrB_NAME[7] = "ＰＤＦ";
-			MFrmQQ.CntFP.mcntFPcolBColor[7] = gcolBＰＤＦ;
-			MFrmQQ.CntFP.mcntFPcolFColor[7] = gcolFＰＤＦ;
-			MFrmQQ.CntFP.mcntFPintF_FUNC[8] = true;
-			MFrmQQ.CntFP.mcntFPstrL_NAME[8] = "F8";
-			MFrmQQ.CntFP.mcntFPstrB_NAME[8] = "ＣＳＶ";
-			MFrmQQ.CntFP.mcntFPcolBColor[8] = gcolBＣＳＶ;
-			MFrmQQ.CntFP.mcntFPcolFColor[8] = gcolFＣＳＶ;
-			MFrmQQ.CntFP.mcntFPintF_FUNC[13] = false;
-			MFrmQQ.CntFP.mcntFPstrL_NAME[13] = "F1 ";
-			MFrmQQ.CntFP.mcntFPstrB_NAME[13] = "担当者";
-			MFrmQQ.CntFP.mcntFPcolBColor[13] = Color.LightGray;
-			MFrmQQ.CntFP.mcntFPcolFColor[13] = Color.Black;
-			MFrmQQ.CntFP.mcntFPintF_FUNC[17] = false;
-			MFrmQQ.CntFP.mcntFPstrL_NAME[17] = "F5 ";
-			MFrmQQ.CntFP.mcntFPstrB_NAME[17] = "設定";
-			MFrmQQ.CntFP.mcntFPcolBColor[17] = Color.LightGray;
-			MFrmQQ.CntFP.mcntFPcolFColor[17] = Color.Black;
+			MFrmQQ.CntFP.mcntFPintF_FUNC[C_F終了] = true;
+			MFrmQQ.CntFP.mcntFPstrL_NAME[C_F終了] = "F1";
+			MFrmQQ.CntFP.mcntFPstrB_NAME[C_F終了] = "終了";
+			MFrmQQ.CntFP.mcntFPcolBColor[C_F終了] = Color.LightCoral;
+			MFrmQQ.CntFP.mcntFPcolFColor[C_F終了] = Color.Black;
+			MFrmQQ.CntFP.mcntFPintF_FUNC[C_F中止] = false;
+			MFrmQQ.CntFP.mcntFPstrL_NAME[C_F中止] = "F3";
+			MFrmQQ.CntFP.mcntFPstrB_NAME[C_F中止] = "中止";
+			MFrmQQ.CntFP.mcntFPcolBColor[C_F中止] = Color.LightPink;
+			MFrmQQ.CntFP.mcntFPcolFColor[C_F中止] = Color.Red;
+			MFrmQQ.CntFP.mcntFPintF_FUNC[C_F印刷] = true;
+			MFrmQQ.CntFP.mcntFPstrL_NAME[C_F印刷] = "F5";
+			MFrmQQ.CntFP.mcntFPstrB_NAME[C_F印刷] = "表示";
+			MFrmQQ.CntFP.mcntFPcolBColor[C_F印刷] = gcolB表示;
+			MFrmQQ.CntFP.mcntFPcolFColor[C_F印刷] = gcolF表示;
+			MFrmQQ.CntFP.mcntFPintF_FUNC[C_F即印刷] = true;
+			MFrmQQ.CntFP.mcntFPstrL_NAME[C_F即印刷] = "F6";
+			MFrmQQ.CntFP.mcntFPstrB_NAME[C_F即印刷] = "即印字";
+			MFrmQQ.CntFP.mcntFPcolBColor[C_F即印刷] = gcolB即印字;
+			MFrmQQ.CntFP.mcntFPcolFColor[C_F即印刷] = gcolF即印字;
+			MFrmQQ.CntFP.mcntFPintF_FUNC[C_FＰＤＦ] = true;
+			MFrmQQ.CntFP.mcntFPstrL_NAME[C_FＰＤＦ] = "F7";
+			MFrmQQ.CntFP.mcntFPstrB_NAME[C_FＰＤＦ] = "ＰＤＦ";
+			MFrmQQ.CntFP.mcntFPcolBColor[C_FＰＤＦ] = gcolBＰＤＦ;
+			MFrmQQ.CntFP.mcntFPcolFColor[C_FＰＤＦ] = gcolFＰＤＦ;
+			MFrmQQ.CntFP.mcntFPintF_FUNC[C_FＣＳＶ] = true;
+			MFrmQQ.CntFP.mcntFPstrL_NAME[C_FＣＳＶ] = "F8";
+			MFrmQQ.CntFP.mcntFPstrB_NAME[C_FＣＳＶ] = "ＣＳＶ";
+			MFrmQQ.CntFP.mcntFPcolBColor[C_FＣＳＶ] = gcolBＣＳＶ;
+			MFrmQQ.CntFP.mcntFPcolFColor[C_FＣＳＶ] = gcolFＣＳＶ;
+			MFrmQQ.CntFP.mcntFPintF_FUNC[C_F担当] = false;
+			MFrmQQ.CntFP.mcntFPstrL_NAME[C_F担当] = "F1 ";
+			MFrmQQ.CntFP.mcntFPstrB_NAME[C_F担当] = "担当者";
+			MFrmQQ.CntFP.mcntFPcolBColor[C_F担当] = Color.LightGray;
+			MFrmQQ.CntFP.mcntFPcolFColor[C_F担当] = Color.Black;
+			MFrmQQ.CntFP.mcntFPintF_FUNC[C_F設定] = false;
+			MFrmQQ.CntFP.mcntFPstrL_NAME[C_F設定] = "F5 ";
+			MFrmQQ.CntFP.mcntFPstrB_NAME[C_F設定] = "設定";
+			MFrmQQ.CntFP.mcntFPcolBColor[C_F設定] = Color.LightGray;
+			MFrmQQ.CntFP.mcntFPcolFColor[C_F設定] = Color.Black;
 			// ボタン可不可取得
 			int Cnt;
 			short loopTo;
@@ -342,14 +342,14 @@ namespace H2166MT
 			// 担当者情報の画面上設定
 			MFrmQQ.CntHP.mcntHP_NAME[8] = Strings.Format(glngIni担当者, "00000");
 			MFrmQQ.CntHP.mcntHP_Disp();
-			MFrmQQ.Fkey[1] = true;
-			MFrmQQ.Fkey[3] = true;
-			MFrmQQ.Fkey[5] = true;
-			MFrmQQ.Fkey[6] = true;
-			MFrmQQ.Fkey[7] = true;
-			MFrmQQ.Fkey[8] = false;
-			MFrmQQ.Fkey[13] = true;
-			MFrmQQ.Fkey[17] = true;
+			MFrmQQ.Fkey[C_F終了] = true;
+			MFrmQQ.Fkey[C_F中止] = true;
+			MFrmQQ.Fkey[C_F印刷] = true;
+			MFrmQQ.Fkey[C_F即印刷] = true;
+			MFrmQQ.Fkey[C_FＰＤＦ] = true;
+			MFrmQQ.Fkey[C_FＣＳＶ] = false;
+			MFrmQQ.Fkey[C_F担当] = true;
+			MFrmQQ.Fkey[C_F設定] = true;
 			MFrmQQ.subFkey_Function();
 			// When the settings name a fixed store, the store-total checkbox starts unticked.
 			if (gintIni処理店舗 != 99999)
@@ -609,24 +609,24 @@ namespace H2166MT
             strData = Strings.Split(mXml画面定義.Xmlタイトル, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
             sub各項目定義変換処理(strData, 0);
             strData = Strings.Split(mXml画面定義.Xml店舗, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 1);
+            sub各項目定義変換処理(strData, C_店舗);
             strData = Strings.Split(mXml画面定義.Xml年月, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 2);
+            sub各項目定義変換処理(strData, C_年月);
             strData = Strings.Split(mXml画面定義.Xml日付, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 3);
+            sub各項目定義変換処理(strData, C_日付);
 
             strData = Strings.Split(mXml画面定義.Xml大分類, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 4);
+            sub各項目定義変換処理(strData, C_大分);
             strData = Strings.Split(mXml画面定義.Xml分類, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 5);
+            sub各項目定義変換処理(strData, C_分類);
             strData = Strings.Split(mXml画面定義.Xml部門, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 6);
+            sub各項目定義変換処理(strData, C_部門);
             strData = Strings.Split(mXml画面定義.Xml仕入先, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 7);
+            sub各項目定義変換処理(strData, C_仕入先);
             strData = Strings.Split(mXml画面定義.Xmlメーカー, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 8);
+            sub各項目定義変換処理(strData, C_メーカー);
             strData = Strings.Split(mXml画面定義.Xml商品, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 9);
+            sub各項目定義変換処理(strData, C_商品);
 
             strData = Strings.Split(mXml画面定義.Xml得意先, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
             sub各項目定義変換処理(strData, C_得意先);
@@ -634,9 +634,9 @@ namespace H2166MT
             strData = Strings.Split(mXml画面定義.Xml担当者, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
             sub各項目定義変換処理(strData, C_担当者);
             strData = Strings.Split(mXml画面定義.Xmlクラス, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 12);
+            sub各項目定義変換処理(strData, C_クラス);
             strData = Strings.Split(mXml画面定義.Xml委託, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub各項目定義変換処理(strData, 13);
+            sub各項目定義変換処理(strData, C_委託);
 
             strData = Strings.Split(mXml画面定義.Xmlレポート, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
             sub各項目定義変換処理(strData, C_レポート);
@@ -644,23 +644,23 @@ namespace H2166MT
             sub各項目定義変換処理(strData, C_レジ);
 
             strData = Strings.Split(mXml画面定義.Xmlチェック1, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            subチェックボックス定義変換処理(strData, 1);
+            subチェックボックス定義変換処理(strData, C_チェック1);
             strData = Strings.Split(mXml画面定義.Xmlチェック2, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            subチェックボックス定義変換処理(strData, 2);
+            subチェックボックス定義変換処理(strData, C_チェック2);
 
             strData = Strings.Split(mXml画面定義.Xmlラジオ1, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            subラジオボックス定義変換処理(strData, 1);
+            subラジオボックス定義変換処理(strData, C_ラジオ1);
             strData = Strings.Split(mXml画面定義.Xmlラジオ2, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            subラジオボックス定義変換処理(strData, 2);
+            subラジオボックス定義変換処理(strData, C_ラジオ2);
 
             strData = Strings.Split(mXml画面定義.Xml帳票ヘッダーA, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub帳票ヘッダー項目定義変換処理(strData, 1);
+            sub帳票ヘッダー項目定義変換処理(strData, C_ヘッダー1);
             strData = Strings.Split(mXml画面定義.Xml帳票ヘッダーB, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub帳票ヘッダー項目定義変換処理(strData, 2);
+            sub帳票ヘッダー項目定義変換処理(strData, C_ヘッダー2);
             strData = Strings.Split(mXml画面定義.Xml帳票ヘッダーC, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub帳票ヘッダー項目定義変換処理(strData, 3);
+            sub帳票ヘッダー項目定義変換処理(strData, C_ヘッダー3);
             strData = Strings.Split(mXml画面定義.Xml帳票ヘッダーD, ",", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-            sub帳票ヘッダー項目定義変換処理(strData, 4);
+            sub帳票ヘッダー項目定義変換処理(strData, C_ヘッダー4);
 
             gstrPrinterNm = mXml画面定義.Xmlプリンター;
 
@@ -727,14 +727,14 @@ namespace H2166MT
             gData[DataIndex].mstrHeaderNm7 = strData[7];
             gData[DataIndex].mstrHeaderNm8 = strData[8];
             gData[DataIndex].mstrHeaderNm9 = strData[9];
-            gData[DataIndex].mstrHeaderNm10 = strData[C_得意先];
-            gData[DataIndex].mstrHeaderNm11 = strData[C_担当者];
+            gData[DataIndex].mstrHeaderNm10 = strData[10];
+            gData[DataIndex].mstrHeaderNm11 = strData[11];
             gData[DataIndex].mstrHeaderNm12 = strData[12];
             gData[DataIndex].mstrHeaderNm13 = strData[13];
-            gData[DataIndex].mstrHeaderNm14 = strData[C_レポート];
-            gData[DataIndex].mstrHeaderNm15 = strData[C_レジ];
+            gData[DataIndex].mstrHeaderNm14 = strData[14];
+            gData[DataIndex].mstrHeaderNm15 = strData[15];
             gData[DataIndex].mstrHeaderNm16 = strData[16];
-            gData[DataIndex].mstrHeaderNm17 = strData[C_F設定];
+            gData[DataIndex].mstrHeaderNm17 = strData[17];
             gData[DataIndex].mstrHeaderNm18 = strData[18];
             gData[DataIndex].mstrHeaderNm19 = strData[19];
             gData[DataIndex].mstrHeaderNm20 = strData[20];
@@ -770,14 +770,14 @@ namespace H2166MT
             gData[DataIndex].mblnchkNm1Flag = Conversions.ToBoolean(strData[7]);
             gData[DataIndex].mintchkNm1_X = Conversions.ToInteger(strData[8]);
             gData[DataIndex].mintchkNm1_Y = Conversions.ToInteger(strData[9]);
-            gData[DataIndex].mstrchkNm1 = strData[C_得意先];
-            gData[DataIndex].mblnchkNm2Flag = Conversions.ToBoolean(strData[C_担当者]);
+            gData[DataIndex].mstrchkNm1 = strData[10];
+            gData[DataIndex].mblnchkNm2Flag = Conversions.ToBoolean(strData[11]);
             gData[DataIndex].mintchkNm2_X = Conversions.ToInteger(strData[12]);
             gData[DataIndex].mintchkNm2_Y = Conversions.ToInteger(strData[13]);
-            gData[DataIndex].mstrchkNm2 = strData[C_レポート];
-            gData[DataIndex].mblnchkNm3Flag = Conversions.ToBoolean(strData[C_レジ]);
+            gData[DataIndex].mstrchkNm2 = strData[14];
+            gData[DataIndex].mblnchkNm3Flag = Conversions.ToBoolean(strData[15]);
             gData[DataIndex].mintchkNm3_X = Conversions.ToInteger(strData[16]);
-            gData[DataIndex].mintchkNm3_Y = Conversions.ToInteger(strData[C_F設定]);
+            gData[DataIndex].mintchkNm3_Y = Conversions.ToInteger(strData[17]);
             gData[DataIndex].mstrchkNm3 = strData[18];
             gData[DataIndex].mblnchkNm4Flag = Conversions.ToBoolean(strData[19]);
             gData[DataIndex].mintchkNm4_X = Conversions.ToInteger(strData[20]);
@@ -796,9 +796,9 @@ namespace H2166MT
             // 2 give true. The extra test for 2 only sets the starting tick.
             if (Conversions.ToInteger(strData[7]) == 2)
                 gData[DataIndex].mblnchkNm1_Chk = true;
-            if (Conversions.ToInteger(strData[C_担当者]) == 2)
+            if (Conversions.ToInteger(strData[11]) == 2)
                 gData[DataIndex].mblnchkNm2_Chk = true;
-            if (Conversions.ToInteger(strData[C_レジ]) == 2)
+            if (Conversions.ToInteger(strData[15]) == 2)
                 gData[DataIndex].mblnchkNm3_Chk = true;
             if (Conversions.ToInteger(strData[19]) == 2)
                 gData[DataIndex].mblnchkNm4_Chk = true;
@@ -823,14 +823,14 @@ namespace H2166MT
             gData[DataIndex].mblnchkNm1Flag = Conversions.ToBoolean(strData[7]);
             gData[DataIndex].mintchkNm1_X = Conversions.ToInteger(strData[8]);
             gData[DataIndex].mintchkNm1_Y = Conversions.ToInteger(strData[9]);
-            gData[DataIndex].mstrchkNm1 = strData[C_得意先];
-            gData[DataIndex].mblnchkNm2Flag = Conversions.ToBoolean(strData[C_担当者]);
+            gData[DataIndex].mstrchkNm1 = strData[10];
+            gData[DataIndex].mblnchkNm2Flag = Conversions.ToBoolean(strData[11]);
             gData[DataIndex].mintchkNm2_X = Conversions.ToInteger(strData[12]);
             gData[DataIndex].mintchkNm2_Y = Conversions.ToInteger(strData[13]);
-            gData[DataIndex].mstrchkNm2 = strData[C_レポート];
-            gData[DataIndex].mblnchkNm3Flag = Conversions.ToBoolean(strData[C_レジ]);
+            gData[DataIndex].mstrchkNm2 = strData[14];
+            gData[DataIndex].mblnchkNm3Flag = Conversions.ToBoolean(strData[15]);
             gData[DataIndex].mintchkNm3_X = Conversions.ToInteger(strData[16]);
-            gData[DataIndex].mintchkNm3_Y = Conversions.ToInteger(strData[C_F設定]);
+            gData[DataIndex].mintchkNm3_Y = Conversions.ToInteger(strData[17]);
             gData[DataIndex].mstrchkNm3 = strData[18];
             gData[DataIndex].mblnchkNm4Flag = Conversions.ToBoolean(strData[19]);
             gData[DataIndex].mintchkNm4_X = Conversions.ToInteger(strData[20]);
@@ -850,11 +850,11 @@ namespace H2166MT
             {
                 gudtラジオボックス項目Data[intI].mblnchkNm1_Chk = true;
             }
-            else if (Conversions.ToInteger(strData[C_担当者]) == 2)
+            else if (Conversions.ToInteger(strData[11]) == 2)
             {
                 gudtラジオボックス項目Data[intI].mblnchkNm2_Chk = true;
             }
-            else if (Conversions.ToInteger(strData[C_レジ]) == 2)
+            else if (Conversions.ToInteger(strData[15]) == 2)
             {
                 gudtラジオボックス項目Data[intI].mblnchkNm3_Chk = true;
             }
@@ -890,14 +890,14 @@ namespace H2166MT
             gData[DataIndex].mintTabStop = Conversions.ToInteger(strData[7]);
             gData[DataIndex].mintHome = Conversions.ToInteger(strData[8]);
             gData[DataIndex].mintOrder = Conversions.ToInteger(strData[9]);
-            gData[DataIndex].mintNoteFlag = Conversions.ToInteger(strData[C_得意先]);
-            gData[DataIndex].mstrNoteContents = strData[C_担当者];
+            gData[DataIndex].mintNoteFlag = Conversions.ToInteger(strData[10]);
+            gData[DataIndex].mstrNoteContents = strData[11];
             gData[DataIndex].mintToTxtFlag = Conversions.ToInteger(strData[12]);
             gData[DataIndex].mlngInitFrom = Conversions.ToLong(strData[13]);
-            gData[DataIndex].mlngInitTo = Conversions.ToLong(strData[C_レポート]);
-            gData[DataIndex].mintNnsMaxByte = Conversions.ToInteger(strData[C_レジ]);
+            gData[DataIndex].mlngInitTo = Conversions.ToLong(strData[14]);
+            gData[DataIndex].mintNnsMaxByte = Conversions.ToInteger(strData[15]);
             gData[DataIndex].mintCopyFlag = Conversions.ToInteger(strData[16]);
-            gData[DataIndex].mstrMemo1 = strData[C_F設定];
+            gData[DataIndex].mstrMemo1 = strData[17];
             gData[DataIndex].mstrMemo2 = strData[18];
         }
 
@@ -1652,14 +1652,14 @@ namespace H2166MT
             mFrmプリント範囲 MFrmQQ = gFrmプリント範囲;
             // In free store selection the store picker opens at once. Otherwise a fixed store
             // skips the store field and puts the cursor on the start date.
-            if (gudt項目Data[1].mintFlag == C_得意先 | gudt項目Data[1].mintFlag == C_担当者)
+            if (gudt項目Data[C_店舗].mintFlag == 10 | gudt項目Data[C_店舗].mintFlag == 11)
             {
                 MFrmQQ.Sub店舗自由選択();
             }
             else if (gintIni処理店舗 != 99999)
             {
                 // ロード時処理店舗設定
-                ModH2166MT_Main.gFrmプリント範囲.gudt項目Data[1].mintToTxtFlag = 0;
+                ModH2166MT_Main.gFrmプリント範囲.gudt項目Data[C_店舗].mintToTxtFlag = 0;
                 ModH2166MT_Main.gFrmプリント範囲.txt日付From.SelectAll();
             }
             MFrmQQ = null;
@@ -2900,7 +2900,7 @@ namespace H2166MT
                 if (decimal.Compare(mdecRec_Cnt, decimal.Zero) == 0)
                 {
                     gobj = gobjCommDB;
-                    if (gobj.FncGET_MSG(C_レジ, C_レジ) == true)
+                    if (gobj.FncGET_MSG(15, 15) == true)
                         Microsoft.VisualBasic.Interaction.MsgBox(gobj.mstrMsg_1);
                     gobj = null;
                     // ｴﾗｰ処処理
@@ -3162,7 +3162,7 @@ namespace H2166MT
             switch (e)
             {
                 // 設定
-                case 17:
+                case C_F設定:
                     {
                         var FrmH = new FrmH2166MT_設定();
 
@@ -3173,7 +3173,7 @@ namespace H2166MT
                         break;
                     }
                 // 終了
-                case 1:
+                case C_F終了:
                     {
                         // The staff code changed on the range form is copied back before closing,
                         // so FormClosed writes it to the settings.
@@ -3185,7 +3185,7 @@ namespace H2166MT
                 // 印刷
                 // 実行条件チェック
 
-                case 5:
+                case C_F印刷:
                     {
                         if (fnc実行条件チェック() == true)
                         {
@@ -3202,7 +3202,7 @@ namespace H2166MT
                         break;
                     }
                 // 即印刷
-                case 6:
+                case C_F即印刷:
                     {
                         if (fnc実行条件チェック() == true)
                         {
@@ -3234,7 +3234,7 @@ namespace H2166MT
                 // ＰＤＦ
                 // 実行条件チェック
 
-                case 7:
+                case C_FＰＤＦ:
                     {
                         if (fnc実行条件チェック() == true)
                         {
@@ -3300,7 +3300,7 @@ namespace H2166MT
             if (MFrmQQ.mblnERR_On == true)
             {
                 var gobj = gobjCommDB;
-                if (gobj.FncGET_MSG(C_F設定, C_F設定) == true)
+                if (gobj.FncGET_MSG(17, 17) == true)
                     gFrmプリント範囲.CntFP.mcntFPstrMsg = gobj.mstrMsg_1;
                 gobj = null;
                 MFrmQQ.CntFP.cntsubFP_Disp(5);
@@ -3313,7 +3313,7 @@ namespace H2166MT
             if (MFrmQQ.chk1_1.Checked == false & MFrmQQ.chk1_2.Checked == false)
             {
                 var gobj = gobjCommDB;
-                if (gobj.FncGET_MSG(C_F設定, C_F設定) == true)
+                if (gobj.FncGET_MSG(17, 17) == true)
                     gFrmプリント範囲.CntFP.mcntFPstrMsg = gobj.mstrMsg_1;
                 gobj = null;
                 MFrmQQ.CntFP.cntsubFP_Disp(5);
@@ -3364,20 +3364,20 @@ namespace H2166MT
             gFrm.gPara取得T[5].blnGetFlag = true;
             gFrm.gPara取得T[6].blnGetFlag = true;
             gFrm.gPara取得T[9].blnGetFlag = true;
-            gFrm.gPara取得T[C_得意先].blnGetFlag = true;
-            gFrm.gPara取得T[C_担当者].blnGetFlag = true;
+            gFrm.gPara取得T[10].blnGetFlag = true;
+            gFrm.gPara取得T[11].blnGetFlag = true;
             gFrm.gPara取得T[13].blnGetFlag = true;
-            gFrm.gPara取得T[C_レジ].blnGetFlag = true;
+            gFrm.gPara取得T[15].blnGetFlag = true;
             gFrm.gPara取得T[16].blnGetFlag = true;
             gFrm.gPara取得T[27].blnGetFlag = true;
-            gFrm.gPara取得T[C_F設定].blnGetFlag = true;
+            gFrm.gPara取得T[17].blnGetFlag = true;
 
             // 店舗項目取得
-            if (gudt項目Data[1].mintFlag == C_得意先 | gudt項目Data[1].mintFlag == C_担当者)
+            if (gudt項目Data[C_店舗].mintFlag == 10 | gudt項目Data[C_店舗].mintFlag == 11)
             {
                 sub店舗_範囲_To_集計_M();
             }
-            else if (gudt項目Data[1].mintFlag == 1)
+            else if (gudt項目Data[C_店舗].mintFlag == 1)
             {
                 // 99999 in the settings means any store may be chosen. Any other value locks the
                 // query to that one store, whatever was typed.
@@ -3470,11 +3470,11 @@ namespace H2166MT
             gFrm.gParaヒント[4].strHinto = " /*+ INDEX(urtzT urtzT_idx_1) */ ";
 
             // 範囲指定で取得
-            if (gudt項目Data[1].mintFlag == C_得意先 | gudt項目Data[1].mintFlag == C_担当者)
+            if (gudt項目Data[C_店舗].mintFlag == 10 | gudt項目Data[C_店舗].mintFlag == 11)
             {
                 sub店舗_範囲_To_集計();
             }
-            else if (gudt項目Data[1].mintFlag == 1)
+            else if (gudt項目Data[C_店舗].mintFlag == 1)
             {
                 if (gintIni処理店舗 == 99999)
                 {
@@ -3572,11 +3572,11 @@ namespace H2166MT
             gFrm.gParaヒント[4].strHinto = " /*+ INDEX(urtzT urtzT_idx_1) */ ";
 
             // 範囲指定で取得
-            if (gudt項目Data[1].mintFlag == C_得意先 | gudt項目Data[1].mintFlag == C_担当者)
+            if (gudt項目Data[C_店舗].mintFlag == 10 | gudt項目Data[C_店舗].mintFlag == 11)
             {
                 sub店舗_範囲_To_集計();
             }
-            else if (gudt項目Data[1].mintFlag == 1)
+            else if (gudt項目Data[C_店舗].mintFlag == 1)
             {
                 if (gintIni処理店舗 == 99999)
                 {
