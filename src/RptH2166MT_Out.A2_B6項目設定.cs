@@ -51,15 +51,15 @@ namespace H2166MT
 					switch (kaisyuCount)
 					{
 						case 1:
-							Fields["R2_KAISYU01"].Value = Strings.Format((object)Conversions.ToInteger(dataRow["DATA"]), "0円");
+							Fields["R2_KAISYU01"].Value = Strings.Format(Conversions.ToInteger(dataRow["DATA"]), "0円");
 							kaisyuTotal = checked(kaisyuTotal + Conversions.ToInteger(dataRow["DATA"]));
 							break;
 						case 2:
-							Fields["R2_KAISYU02"].Value = Strings.Format((object)Conversions.ToInteger(dataRow["DATA"]), "0円");
+							Fields["R2_KAISYU02"].Value = Strings.Format(Conversions.ToInteger(dataRow["DATA"]), "0円");
 							kaisyuTotal = checked(kaisyuTotal + Conversions.ToInteger(dataRow["DATA"]));
 							break;
 						case 3:
-							Fields["R2_KAISYU03"].Value = Strings.Format((object)Conversions.ToInteger(dataRow["DATA"]), "0円");
+							Fields["R2_KAISYU03"].Value = Strings.Format(Conversions.ToInteger(dataRow["DATA"]), "0円");
 							kaisyuTotal = checked(kaisyuTotal + Conversions.ToInteger(dataRow["DATA"]));
 							break;
 						// The 4th and later collections share one field: it shows the running sum
@@ -67,7 +67,7 @@ namespace H2166MT
 						// still includes every collection.
 						default:
 							gassanTotal = checked(gassanTotal + Conversions.ToInteger(dataRow["DATA"]));
-							Fields["R2_KAISYU04"].Value = Strings.Format((object)gassanTotal, "0円");
+							Fields["R2_KAISYU04"].Value = Strings.Format(gassanTotal, "0円");
 							kaisyuTotal = checked(kaisyuTotal + Conversions.ToInteger(dataRow["DATA"]));
 							break;
 					}
@@ -77,7 +77,7 @@ namespace H2166MT
 			// and date.
 			if (kaisyuCount > 0)
 			{
-				Fields["R2_KAISYU_T"].Value = Strings.Format((object)kaisyuTotal, "#,##0円");
+				Fields["R2_KAISYU_T"].Value = Strings.Format(kaisyuTotal, "#,##0円");
 			}
 			// Adds into a report-wide running total kept across detail records; the per-record
 			// total is added even when it is zero.
@@ -109,8 +109,8 @@ namespace H2166MT
 			Fields["R1_9750"].Value = Strings.Format(Conversions.ToInteger(RowM["R1_9750"]), "#,##0円");
 			Fields["R2_9764"].Value = Strings.Format(Conversions.ToInteger(RowM["R2_9764"]), "#,##0円");
 			Fields["R2_9750"].Value = Strings.Format(Conversions.ToInteger(RowM["R2_9750"]), "#,##0円");
-			Fields["R1_TOTAL_2"].Value = Strings.Format((object)checked(Conversions.ToInteger(RowM["R1_9764"]) + Conversions.ToInteger(RowM["R1_9750"])), "#,##0円");
-			Fields["R2_TOTAL_2"].Value = Strings.Format((object)checked(Conversions.ToInteger(RowM["R2_9764"]) + Conversions.ToInteger(RowM["R2_9750"])), "#,##0円");
+			Fields["R1_TOTAL_2"].Value = Strings.Format(checked(Conversions.ToInteger(RowM["R1_9764"]) + Conversions.ToInteger(RowM["R1_9750"])), "#,##0円");
+			Fields["R2_TOTAL_2"].Value = Strings.Format(checked(Conversions.ToInteger(RowM["R2_9764"]) + Conversions.ToInteger(RowM["R2_9750"])), "#,##0円");
 		}
 
 		/// <summary>
@@ -132,18 +132,18 @@ namespace H2166MT
 			{
 				do
 				{
-					kosuKey = "A4_KOSU" + Strings.Format((object)lineNo, "00");
-					dataKey = "A4_DATA" + Strings.Format((object)lineNo, "00");
-					Fields[kosuKey].Value = Strings.Format((object)Conversions.ToInteger(RowM[kosuKey]), "0枚");
-					Fields[dataKey].Value = Strings.Format((object)Conversions.ToInteger(RowM[dataKey]), "#,##0円");
+					kosuKey = "A4_KOSU" + Strings.Format(lineNo, "00");
+					dataKey = "A4_DATA" + Strings.Format(lineNo, "00");
+					Fields[kosuKey].Value = Strings.Format(Conversions.ToInteger(RowM[kosuKey]), "0枚");
+					Fields[dataKey].Value = Strings.Format(Conversions.ToInteger(RowM[dataKey]), "#,##0円");
 					kosuTotal = kosuTotal + Conversions.ToInteger(RowM[kosuKey]);
 					dataTotal = dataTotal + Conversions.ToInteger(RowM[dataKey]);
 					lineNo++;
 				}
 				while (lineNo <= 10);
 			}
-			Fields["A4_KOSUT"].Value = Strings.Format((object)kosuTotal, "#,##0枚");
-			Fields["A4_TOTAL"].Value = Strings.Format((object)dataTotal, "#,##0円");
+			Fields["A4_KOSUT"].Value = Strings.Format(kosuTotal, "#,##0枚");
+			Fields["A4_TOTAL"].Value = Strings.Format(dataTotal, "#,##0円");
 		}
 
 		private void subA5_DATA_SET(DataRow RowM)
@@ -175,9 +175,9 @@ namespace H2166MT
 			{
 				do
 				{
-					regKey = "B1_REG" + Strings.Format((object)lineNo, "00");
-					dataKey = "B1_DATA" + Strings.Format((object)lineNo, "00");
-					tantoKey = "B1_TANTO" + Strings.Format((object)lineNo, "00");
+					regKey = "B1_REG" + Strings.Format(lineNo, "00");
+					dataKey = "B1_DATA" + Strings.Format(lineNo, "00");
+					tantoKey = "B1_TANTO" + Strings.Format(lineNo, "00");
 					// Each line is cleared before filling so lines beyond the count are empty
 					// rather than stale.
 					Fields[regKey].Value = "";
@@ -194,7 +194,7 @@ namespace H2166MT
 								// undivided value.
 								Fields[dataKey].Value = Strings.Format(Conversions.ToInteger(RowM[dataKey]) / 1000.0, "0枚");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 2:
@@ -203,7 +203,7 @@ namespace H2166MT
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dataKey].Value = Strings.Format(Conversions.ToInteger(RowM[dataKey]) / 1000.0, "0枚");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 3:
@@ -212,7 +212,7 @@ namespace H2166MT
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dataKey].Value = Strings.Format(Conversions.ToInteger(RowM[dataKey]) / 1000.0, "0枚");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 4:
@@ -221,7 +221,7 @@ namespace H2166MT
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dataKey].Value = Strings.Format(Conversions.ToInteger(RowM[dataKey]) / 1000.0, "0枚");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 5:
@@ -230,7 +230,7 @@ namespace H2166MT
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dataKey].Value = Strings.Format(Conversions.ToInteger(RowM[dataKey]) / 1000.0, "0枚");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 6:
@@ -239,7 +239,7 @@ namespace H2166MT
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dataKey].Value = Strings.Format(Conversions.ToInteger(RowM[dataKey]) / 1000.0, "0枚");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						default:
@@ -248,7 +248,7 @@ namespace H2166MT
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dataKey].Value = Strings.Format(Conversions.ToInteger(RowM[dataKey]) / 1000.0, "0枚");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 					}
@@ -279,15 +279,15 @@ namespace H2166MT
 			Fields["B2_R2_DKUBN5"].Value = Strings.Format(Conversions.ToInteger(RowM["B2_R2_DKUBN5"]), "#,##0円");
 			Fields["B2_R2_DKUBN7"].Value = Strings.Format(Conversions.ToInteger(RowM["B2_R2_DKUBN7"]), "#,##0円");
 			// Per-category totals across both registers.
-			Fields["B2_T_DKUBN5"].Value = Strings.Format((object)checked(Conversions.ToInteger(RowM["B2_R1_DKUBN5"]) + Conversions.ToInteger(RowM["B2_R2_DKUBN5"])), "#,##0円");
-			Fields["B2_T_DKUBN7"].Value = Strings.Format((object)checked(Conversions.ToInteger(RowM["B2_R1_DKUBN7"]) + Conversions.ToInteger(RowM["B2_R2_DKUBN7"])), "#,##0円");
+			Fields["B2_T_DKUBN5"].Value = Strings.Format(checked(Conversions.ToInteger(RowM["B2_R1_DKUBN5"]) + Conversions.ToInteger(RowM["B2_R2_DKUBN5"])), "#,##0円");
+			Fields["B2_T_DKUBN7"].Value = Strings.Format(checked(Conversions.ToInteger(RowM["B2_R1_DKUBN7"]) + Conversions.ToInteger(RowM["B2_R2_DKUBN7"])), "#,##0円");
 		}
 
 		private void SubB3_DATA_SET(DataRow RowM)
 		{
 			Fields["B3_R1_DATA"].Value = Strings.Format(Conversions.ToInteger(RowM["B3_R1_DATA"]), "#,##0円");
 			Fields["B3_R2_DATA"].Value = Strings.Format(Conversions.ToInteger(RowM["B3_R2_DATA"]), "#,##0円");
-			Fields["B3_T_DATA"].Value = Strings.Format((object)checked(Conversions.ToInteger(RowM["B3_R1_DATA"]) + Conversions.ToInteger(RowM["B3_R2_DATA"])), "#,##0円");
+			Fields["B3_T_DATA"].Value = Strings.Format(checked(Conversions.ToInteger(RowM["B3_R1_DATA"]) + Conversions.ToInteger(RowM["B3_R2_DATA"])), "#,##0円");
 		}
 
 		/// <summary>
@@ -312,10 +312,10 @@ namespace H2166MT
 			{
 				do
 				{
-					regKey = "B4_REG" + Strings.Format((object)lineNo, "00");
-					dkubnKey = "B4_DKUBN" + Strings.Format((object)lineNo, "00");
-					dataKey = "B4_DATA" + Strings.Format((object)lineNo, "00");
-					tantoKey = "B4_TANTO" + Strings.Format((object)lineNo, "00");
+					regKey = "B4_REG" + Strings.Format(lineNo, "00");
+					dkubnKey = "B4_DKUBN" + Strings.Format(lineNo, "00");
+					dataKey = "B4_DATA" + Strings.Format(lineNo, "00");
+					tantoKey = "B4_TANTO" + Strings.Format(lineNo, "00");
 					Fields[regKey].Value = "";
 					Fields[dkubnKey].Value = "";
 					Fields[dataKey].Value = "";
@@ -330,9 +330,9 @@ namespace H2166MT
 								// Amounts are stored with the opposite sign and shown negated;
 								// total keeps the stored sign and is negated once when printed, so
 								// stored 500 shows as -500円.
-								Fields[dataKey].Value = Strings.Format((object)(-1 * Conversions.ToInteger(RowM[dataKey])), "#,##0円");
+								Fields[dataKey].Value = Strings.Format(-1 * Conversions.ToInteger(RowM[dataKey]), "#,##0円");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 2:
@@ -340,9 +340,9 @@ namespace H2166MT
 							{
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dkubnKey].Value = ModH2166MT_Main.gFncその他名称取得(24, Conversions.ToInteger(RowM[dkubnKey]));
-								Fields[dataKey].Value = Strings.Format((object)(-1 * Conversions.ToInteger(RowM[dataKey])), "#,##0円");
+								Fields[dataKey].Value = Strings.Format(-1 * Conversions.ToInteger(RowM[dataKey]), "#,##0円");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 3:
@@ -350,9 +350,9 @@ namespace H2166MT
 							{
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dkubnKey].Value = ModH2166MT_Main.gFncその他名称取得(24, Conversions.ToInteger(RowM[dkubnKey]));
-								Fields[dataKey].Value = Strings.Format((object)(-1 * Conversions.ToInteger(RowM[dataKey])), "#,##0円");
+								Fields[dataKey].Value = Strings.Format(-1 * Conversions.ToInteger(RowM[dataKey]), "#,##0円");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 4:
@@ -360,9 +360,9 @@ namespace H2166MT
 							{
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dkubnKey].Value = ModH2166MT_Main.gFncその他名称取得(24, Conversions.ToInteger(RowM[dkubnKey]));
-								Fields[dataKey].Value = Strings.Format((object)(-1 * Conversions.ToInteger(RowM[dataKey])), "#,##0円");
+								Fields[dataKey].Value = Strings.Format(-1 * Conversions.ToInteger(RowM[dataKey]), "#,##0円");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 5:
@@ -370,9 +370,9 @@ namespace H2166MT
 							{
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dkubnKey].Value = ModH2166MT_Main.gFncその他名称取得(24, Conversions.ToInteger(RowM[dkubnKey]));
-								Fields[dataKey].Value = Strings.Format((object)(-1 * Conversions.ToInteger(RowM[dataKey])), "#,##0円");
+								Fields[dataKey].Value = Strings.Format(-1 * Conversions.ToInteger(RowM[dataKey]), "#,##0円");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						case 6:
@@ -380,9 +380,9 @@ namespace H2166MT
 							{
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dkubnKey].Value = ModH2166MT_Main.gFncその他名称取得(24, Conversions.ToInteger(RowM[dkubnKey]));
-								Fields[dataKey].Value = Strings.Format((object)(-1 * Conversions.ToInteger(RowM[dataKey])), "#,##0円");
+								Fields[dataKey].Value = Strings.Format(-1 * Conversions.ToInteger(RowM[dataKey]), "#,##0円");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 						default:
@@ -390,9 +390,9 @@ namespace H2166MT
 							{
 								Fields[regKey].Value = Strings.Format(Conversions.ToInteger(RowM[regKey]), "0");
 								Fields[dkubnKey].Value = ModH2166MT_Main.gFncその他名称取得(24, Conversions.ToInteger(RowM[dkubnKey]));
-								Fields[dataKey].Value = Strings.Format((object)(-1 * Conversions.ToInteger(RowM[dataKey])), "#,##0円");
+								Fields[dataKey].Value = Strings.Format(-1 * Conversions.ToInteger(RowM[dataKey]), "#,##0円");
 								Fields[tantoKey].Value = ModH2166MT_Main.gFnc担当名称取得(Conversions.ToLong(RowM[tantoKey]));
-								total += new decimal(Conversions.ToInteger(RowM[dataKey]));
+								total += Conversions.ToInteger(RowM[dataKey]);
 							}
 							break;
 					}
@@ -411,7 +411,7 @@ namespace H2166MT
 				{
 					// Negates the accumulated stored values to match the per-line display sign,
 					// e.g. stored 300 and 200 print as -500円.
-					Fields["B4_TOTAL"].Value = Strings.Format(decimal.Negate(total), "#,##0円");
+					Fields["B4_TOTAL"].Value = Strings.Format(-total, "#,##0円");
 				}
 			}
 		}
@@ -441,10 +441,10 @@ namespace H2166MT
 			{
 				do
 				{
-					regKey = "B5_REG" + Strings.Format((object)index, "00");
-					dkubnKey = "B5_DKUBN" + Strings.Format((object)index, "00");
-					kosuKey = "B5_KOSU" + Strings.Format((object)index, "00");
-					dataKey = "B5_DATA" + Strings.Format((object)index, "00");
+					regKey = "B5_REG" + Strings.Format(index, "00");
+					dkubnKey = "B5_DKUBN" + Strings.Format(index, "00");
+					kosuKey = "B5_KOSU" + Strings.Format(index, "00");
+					dataKey = "B5_DATA" + Strings.Format(index, "00");
 					// Clears all six display lines first, because fewer matches leave later lines
 					// untouched by the loop below.
 					Fields[regKey].Value = "";
@@ -459,19 +459,17 @@ namespace H2166MT
 				for (index = 0; index <= lastIndex; index++)
 				{
 					DataRow dataRow = ModH2166MT_Main.gdtbSub_B5.Rows[index];
-					int rowSdate = Conversions.ToInteger(dataRow["SDATE"]);
-					int rowTenpo = Conversions.ToInteger(dataRow["TENPO"]);
-					if (sdate == rowSdate & tenpo == rowTenpo)
+					if (sdate == Conversions.ToInteger(dataRow["SDATE"]) & tenpo == Conversions.ToInteger(dataRow["TENPO"]))
 					{
-						total += new decimal(Conversions.ToInteger(dataRow["DATA"]));
+						total += Conversions.ToInteger(dataRow["DATA"]);
 						// Rows past the sixth still add to the total but get no display line, so
 						// the printed lines can sum to less than the total.
 						if (lineNo < 7)
 						{
-							regKey = "B5_REG" + Strings.Format((object)lineNo, "00");
-							dkubnKey = "B5_DKUBN" + Strings.Format((object)lineNo, "00");
-							kosuKey = "B5_KOSU" + Strings.Format((object)lineNo, "00");
-							dataKey = "B5_DATA" + Strings.Format((object)lineNo, "00");
+							regKey = "B5_REG" + Strings.Format(lineNo, "00");
+							dkubnKey = "B5_DKUBN" + Strings.Format(lineNo, "00");
+							kosuKey = "B5_KOSU" + Strings.Format(lineNo, "00");
+							dataKey = "B5_DATA" + Strings.Format(lineNo, "00");
 							Fields[regKey].Value = Strings.Format(Conversions.ToInteger(dataRow["REGNO"]), "0");
 							Fields[dkubnKey].Value = ModH2166MT_Main.gFncその他名称取得(23, Conversions.ToInteger(dataRow["DKUBN"]));
 							Fields[kosuKey].Value = Strings.Format(Conversions.ToInteger(dataRow["KOSU"]), "#,##0");

@@ -1618,13 +1618,13 @@ namespace H2166MT
                 // DKUBN 1 goes to column 01, DKUBN 2 to column 02, and every other DKUBN to column
                 // 03. Each one also adds to B10_DATATO, so the total always equals the sum of the
                 // three columns.
-                switch (intKUBN - 1)
+                switch (intKUBN)
                 {
-                    case 0:
+                    case 1:
                         RowM["B10_DATA01"] = Conversions.ToInteger(RowM["B10_DATA01"]) + intDATA1;
                         RowM["B10_DATATO"] = Conversions.ToInteger(RowM["B10_DATATO"]) + intDATA1;
                         break;
-                    case 1:
+                    case 2:
                         RowM["B10_DATA02"] = Conversions.ToInteger(RowM["B10_DATA02"]) + intDATA1;
                         RowM["B10_DATATO"] = Conversions.ToInteger(RowM["B10_DATATO"]) + intDATA1;
                         break;
@@ -2894,10 +2894,10 @@ namespace H2166MT
             {
                 gFrmPO.CntFP.mcntFPintPbar[1] = 5;
                 gFrmPO.CntFP.cntsubFP_Disp(6);
-                mdecRec_Cnt = (decimal)gdtbMain.Rows.Count;
+                mdecRec_Cnt = gdtbMain.Rows.Count;
                 // If nothing was collected, the run stops with a message and focus goes back to
                 // the first input that can be edited.
-                if (decimal.Compare(mdecRec_Cnt, decimal.Zero) == 0)
+                if (mdecRec_Cnt == 0)
                 {
                     gobj = gobjCommDB;
                     if (gobj.FncGET_MSG(15, 15) == true)
