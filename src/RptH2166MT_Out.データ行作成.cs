@@ -276,7 +276,7 @@ namespace H2166MT
 
         #region データ行を作成
 
-        private void RptH2166MT_Out2_FetchData(object sender, FetchEventArgs eArgs)
+        private void RptH2166MT_Out_FetchData(object sender, FetchEventArgs eArgs)
         {
             // Rows are read by index from gdtbMain. Once mintI passes the last index, the report
             // is told there is no more data. When the table is empty, mintDitailMax is 0 and the
@@ -379,7 +379,7 @@ namespace H2166MT
         public RptH2166MT_Out()
         {
             this.DataInitialize += RptH2166MT_Out_DataInitialize;
-            this.FetchData += RptH2166MT_Out2_FetchData;
+            this.FetchData += RptH2166MT_Out_FetchData;
 
             this.mintI = 0;
             this.i = 1;

@@ -2357,18 +2357,18 @@ namespace H2166MT
             {
                 case 1:
                     {
-                        var gFrmモニー = gFrmモニター明細;
+                        var gFrmモニター = gFrmモニター明細;
                         // Row counts are taken before each loop, so rows added by the handlers are
                         // not visited.
-                        var loopTo = gFrmモニー.gdtbOutTableT.Rows.Count - 1;
+                        var loopTo = gFrmモニター.gdtbOutTableT.Rows.Count - 1;
                         // The exempt slips must all be marked before the first record is
                         // processed. A slip's DKUBN 82 record may come after its amount records,
                         // so both passes can't be merged into one.
                         for (i = 0; i <= loopTo; i++)
-                            sub免税Data_Get(gFrmモニー.gdtbOutTableT.Rows[i]);
-                        var loopTo1 = gFrmモニー.gdtbOutTableT.Rows.Count - 1;
+                            sub免税Data_Get(gFrmモニター.gdtbOutTableT.Rows[i]);
+                        var loopTo1 = gFrmモニター.gdtbOutTableT.Rows.Count - 1;
                         for (i = 0; i <= loopTo1; i++)
-                            subモニターData_Syori(gFrmモニー.gdtbOutTableT.Rows[i]);
+                            subモニターData_Syori(gFrmモニター.gdtbOutTableT.Rows[i]);
                         break;
                     }
 
@@ -2742,10 +2742,10 @@ namespace H2166MT
         {
             // Each step runs only while every step before it has succeeded. A cancel in any dialog
             // skips the rest, but the progress bar and message are always reset at the end.
-            bool fncはFncデーター取得実行 = default;
+            bool Fncデーター取得実行 = default;
 
             // 戻値初期化
-            fncはFncデーター取得実行 = true;
+            Fncデーター取得実行 = true;
 
             // ソート用文字列
             string strSort1 = "SDATE, TENPO ";
@@ -2779,43 +2779,43 @@ namespace H2166MT
             gdtbSub_KAISYU.Clear();
             gdtbNoTax.Clear();
 
-            if (fncはFncデーター取得実行)
+            if (Fncデーター取得実行)
             {
 
                 gFrmPO.CntFP.mcntFPintPbar[1] = 2;
                 gFrmPO.CntFP.cntsubFP_Disp(6);
-                var gFrmモニー = gFrmモニター明細;
+                var gFrmモニター = gFrmモニター明細;
                 subモニター明細_共通項目作成();
 
-                gFrmモニー.ShowDialog();
+                gFrmモニター.ShowDialog();
 
 
                 // 取消
-                if (gFrmモニー.gblnCancel == true)
+                if (gFrmモニター.gblnCancel == true)
                 {
-                    fncはFncデーター取得実行 = false;
+                    Fncデーター取得実行 = false;
                 }
                 else
                 {
 
-                    var dView1 = gFrmモニー.gdtbOutTableT.DefaultView;
+                    var dView1 = gFrmモニター.gdtbOutTableT.DefaultView;
 
-                    dTable = gFrmモニー.gdtbOutTableT.Clone();
+                    dTable = gFrmモニター.gdtbOutTableT.Clone();
 
                     // The sort key must be written as S_DATE, as in the monitor table, not SDATE.
                     dView1.Sort = " S_DATE , TENPO , UTIME , REGNO ";
 
                     foreach (DataRowView Row in dView1)
                         dTable.ImportRow(Row.Row);
-                    gFrmモニー.gdtbOutTableT.Clear();
-                    gFrmモニー.gdtbOutTableT = dTable;
+                    gFrmモニター.gdtbOutTableT.Clear();
+                    gFrmモニター.gdtbOutTableT = dTable;
 
                     // This runs only after the rows are sorted, so each run of collection rows is
                     // added in time order.
                     subdtbData_To_dtbMain_Syori(1);
                 }
             }
-            if (fncはFncデーター取得実行)
+            if (Fncデーター取得実行)
             {
                 gFrmPO.CntFP.mcntFPintPbar[1] = 3;
                 gFrmPO.CntFP.cntsubFP_Disp(6);
@@ -2825,7 +2825,7 @@ namespace H2166MT
                 // 取消
                 if (gFrm集計.gblnCancel == true)
                 {
-                    fncはFncデーター取得実行 = false;
+                    Fncデーター取得実行 = false;
                 }
                 else
                 {
@@ -2835,7 +2835,7 @@ namespace H2166MT
 
             // The second totals pass reuses the same totals form with new parameters. It must run
             // after subdtbData_To_dtbMain_Syori(2) has read the first pass's output table.
-            if (fncはFncデーター取得実行)
+            if (Fncデーター取得実行)
             {
                 // The progress step is left at 3 for both totals passes.
                 gFrmPO.CntFP.mcntFPintPbar[1] = 3;
@@ -2846,14 +2846,14 @@ namespace H2166MT
                 // 取消
                 if (gFrm集計.gblnCancel == true)
                 {
-                    fncはFncデーター取得実行 = false;
+                    Fncデーター取得実行 = false;
                 }
                 else
                 {
                     subdtbData_To_dtbMain_Syori(3);
                 }
             }
-            if (fncはFncデーター取得実行)
+            if (Fncデーター取得実行)
             {
 
                 gFrmPO.CntFP.mcntFPintPbar[1] = 4;
@@ -2890,7 +2890,7 @@ namespace H2166MT
                 // collection table from the rows gathered in all the passes.
                 SubA1A2_KAISYU_Meisai_Syori();
             }
-            if (fncはFncデーター取得実行)
+            if (Fncデーター取得実行)
             {
                 gFrmPO.CntFP.mcntFPintPbar[1] = 5;
                 gFrmPO.CntFP.cntsubFP_Disp(6);
@@ -2912,7 +2912,7 @@ namespace H2166MT
                     {
                         gFrmPO.txt日付From.Focus();
                     }
-                    fncはFncデーター取得実行 = false;
+                    Fncデーター取得実行 = false;
                 }
             }
             gFrmPO.CntFP.mcntFPintPbar[1] = 0;
@@ -2921,7 +2921,7 @@ namespace H2166MT
             gFrmPO.CntFP.cntsubFP_Disp(5);
             gFrmPO = null;
 
-            return fncはFncデーター取得実行;
+            return Fncデーター取得実行;
         }
 
         /// <summary>
