@@ -1652,7 +1652,7 @@ namespace H2166MT
             mFrmプリント範囲 MFrmQQ = gFrmプリント範囲;
             // In free store selection the store picker opens at once. Otherwise a fixed store
             // skips the store field and puts the cursor on the start date.
-            if (gudt項目Data[C_店舗].mintFlag == 10 | gudt項目Data[C_店舗].mintFlag == 11)
+            if (gudt項目Data[C_店舗].mintFlag == mFrmプリント範囲.C_店舗自由選択1 | gudt項目Data[C_店舗].mintFlag == mFrmプリント範囲.C_店舗自由選択2)
             {
                 MFrmQQ.Sub店舗自由選択();
             }
@@ -3373,7 +3373,7 @@ namespace H2166MT
             gFrm.gPara取得T[17].blnGetFlag = true;
 
             // 店舗項目取得
-            if (gudt項目Data[C_店舗].mintFlag == 10 | gudt項目Data[C_店舗].mintFlag == 11)
+            if (gudt項目Data[C_店舗].mintFlag == mFrmプリント範囲.C_店舗自由選択1 | gudt項目Data[C_店舗].mintFlag == mFrmプリント範囲.C_店舗自由選択2)
             {
                 sub店舗_範囲_To_集計_M();
             }
@@ -3470,7 +3470,7 @@ namespace H2166MT
             gFrm.gParaヒント[4].strHinto = " /*+ INDEX(urtzT urtzT_idx_1) */ ";
 
             // 範囲指定で取得
-            if (gudt項目Data[C_店舗].mintFlag == 10 | gudt項目Data[C_店舗].mintFlag == 11)
+            if (gudt項目Data[C_店舗].mintFlag == mFrmプリント範囲.C_店舗自由選択1 | gudt項目Data[C_店舗].mintFlag == mFrmプリント範囲.C_店舗自由選択2)
             {
                 sub店舗_範囲_To_集計();
             }
@@ -3572,7 +3572,7 @@ namespace H2166MT
             gFrm.gParaヒント[4].strHinto = " /*+ INDEX(urtzT urtzT_idx_1) */ ";
 
             // 範囲指定で取得
-            if (gudt項目Data[C_店舗].mintFlag == 10 | gudt項目Data[C_店舗].mintFlag == 11)
+            if (gudt項目Data[C_店舗].mintFlag == mFrmプリント範囲.C_店舗自由選択1 | gudt項目Data[C_店舗].mintFlag == mFrmプリント範囲.C_店舗自由選択2)
             {
                 sub店舗_範囲_To_集計();
             }

@@ -138,8 +138,8 @@ namespace Frmプリント範囲
 		public Frm店舗選択.mFrm店舗選択 gFrm店舗選択 = new Frm店舗選択.mFrm店舗選択();
 
 		private const int C_店舗 = 1;
-		private const int C_店舗自由選択1 = 10;
-		private const int C_店舗自由選択2 = 11;
+		public const int C_店舗自由選択1 = 10;
+		public const int C_店舗自由選択2 = 11;
 		private const int C_日付Note = 2;
 
 		// 入力欄（項目番号 → From, To）とその初期値
